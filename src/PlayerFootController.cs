@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public partial class PlayerFootController : MonoBehaviour
+{
+    private void Start()
+    {
+        // Searches this object first, then its parents, for the PlayerController.
+        player = gameObject.GetComponentInParent<PlayerController>();
+    }
+}
