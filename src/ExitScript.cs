@@ -2,6 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public partial class ExitScript : MonoBehaviour {
+    public Canvas canvas;
+
     // Use this for initialization
     void Start () {
         // canvas

@@ -7,9 +7,12 @@ public partial class PlayerController : MonoBehaviour
 
     private float _inputHorizontal;
     private bool _jumpPressed;
+    private Rigidbody2D _rb;
 
     public int jumpNum = 1;
     public int jumpMax = 1;
+    public bool jump2;
+    public Vector3 RespawnPosition;
 
 
     private void Start()
@@ -64,8 +67,7 @@ public partial class PlayerController : MonoBehaviour
         if (_jumpPressed)
         {
             _jumpPressed = false;
-            // Adds to the current vertical speed, so an air jump while falling rises less.
-            _rb.velocity += Vector2.up * jumpUpSpeed;
+            _rb.velocity = new Vector2(_rb.velocity.x, jumpUpSpeed);
         }
     }
 

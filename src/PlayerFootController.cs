@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class PlayerFootController : MonoBehaviour
 {
+    public PlayerController player;
+
     private void Start()
     {
         // Searches this object first, then its parents, for the PlayerController.
