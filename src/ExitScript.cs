@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class ExitScript : MonoBehaviour {
+public class ExitScript : MonoBehaviour {
     public Canvas canvas;
 
     // Use this for initialization

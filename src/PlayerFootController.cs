@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class PlayerFootController : MonoBehaviour
+public class PlayerFootController : MonoBehaviour
 {
     public PlayerController player;
 
